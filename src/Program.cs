@@ -1,0 +1,14 @@
+namespace CodeWatcher1._0
+{
+    using System;
+    using System.Windows.Forms;
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new CodeWatcher());
+        }
+    }
+}
