@@ -90,27 +90,27 @@ namespace CodeWatcher1._0
 
             try
             {
-                StreamWriter SR = new StreamWriter(@"C:\CodeWatcher\CodeWatcher");
+                StreamWriter SW = new StreamWriter(@"C:\CodeWatcher\CodeWatcher");
 
                 if (usecolor == true)
                 {
-                    SR.WriteLine("Color");
+                    SW.WriteLine("Color");
                 }
                 else
                 {
-                    SR.WriteLine("!Color");
+                    SW.WriteLine("!Color");
                 }
 
                 if (usetime == true)
                 {
                     // The seconds line is written only after "auto", so a reader of this file must
                     // expect one extra line when auto-refresh is on.
-                    SR.WriteLine("auto");
-                    SR.WriteLine(timertime.ToString());
+                    SW.WriteLine("auto");
+                    SW.WriteLine(timertime.ToString());
                 }
                 else
                 {
-                    SR.WriteLine("!auto");
+                    SW.WriteLine("!auto");
                 }
 
 
@@ -118,18 +118,18 @@ namespace CodeWatcher1._0
                 // ends after the auto entry.
                 if (high == true)
                 {
-                    SR.WriteLine("high");
+                    SW.WriteLine("high");
                 }
                 else if (medium == true)
                 {
-                    SR.WriteLine("medium");
+                    SW.WriteLine("medium");
                 }
                 else if (low == true)
                 {
-                    SR.WriteLine("low");
+                    SW.WriteLine("low");
                 }
 
-                SR.Close();
+                SW.Close();
             }
             catch (Exception e)
             {
